@@ -1,0 +1,136 @@
+using UnityEngine;
+using System.Collections;
+using System;
+using System.Collections.Generic;
+using System.Xml;
+using UnityEngine.UI;
+
+public class qc : MonoBehaviour
+{
+    public string url2 = "http://s3.gamestudio.example/uploads/media/game/icon-ball-crush1.png";
+    private int value;
+    private SpriteRenderer ImageView;
+    private WWW www;
+
+    public SpriteRenderer bg;
+    //sting url
+    public string url;
+    //list Objekt
+    public List<string> datum;
+    public List<string> description;
+    public List<string> photo;
+    public List<string> link_store;
+
+    public bool isNetword;
+
+    //time player
+    private float nextSecond = 0; //We will use this to keep track of the time remaining 
+    private float rateOfTime;
+
+    // Use this for initialization
+    void Start()
+    {
+        ImageView = this.GetComponent<SpriteRenderer>();
+        StartCoroutine(getData());
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Runs only after getData succeeded. rateOfTime comes from the message node in seconds, so
+        // a message of 10 starts a new banner load every 10 s.
+        if (isNetword && Time.time > nextSecond)
+        {
+            nextSecond = Time.time + rateOfTime;
+            StartCoroutine(Loadfromweb());
+        }
+    }
+
+    IEnumerator Loadfromweb()
+    {
+
+        yield return new WaitForSeconds(1);
+        // The integer Range excludes its upper bound. value is kept so OnMouseDown opens the store
+        // link of the banner picked last.
+        value = UnityEngine.Random.Range(0, link_store.Count);
+        string url1 = photo[value];
+        www = new WWW(url1);
+        yield return www;
+        ImageView.sprite = Sprite.Create(www.texture, new Rect(0, 0, www.texture.width, www.texture.height), new Vector2(0.5f, 0.5f));
+    }
+    // bắt dữ liệu từ api
+    IEnumerator getData()
+    {
+        WWW www = new WWW(url);
+        yield return www;
+        if (!string.IsNullOrEmpty(www.error))
+        {
+            print("Error downloading: " + www.error);
+        }
+        else
+        {
+            isNetword = true;
+            XmlDocument _doc = new XmlDocument();
+            _doc.XmlResolver = null;
+            _doc.LoadXml(www.text);
+            // Expected layout under the last node: child 1 is status, child 2 is message (the
+            // rotation interval), and child 3 is the list of items.
+            XmlNodeList _doclist = _doc.LastChild.ChildNodes;
+
+            string status = _doclist[1].ChildNodes[0].InnerText;
+            print("status " + status);
+            PlayerPrefs.GetString("status", status);
+
+            string message = _doclist[2].ChildNodes[0].InnerText;
+            PlayerPrefs.GetString("message", message);
+            rateOfTime = int.Parse(message);
+            print("message " + message);
+
+            XmlNode datanode = _doclist[3];
+            for (int i = 0; i < _doclist[3].ChildNodes.Count; i++)
+            {
+                XmlNodeList data2 = datanode.ChildNodes[i].ChildNodes;
+                print(data2.Count);
+                // For each item, children 0 to 3 by position go to datum, description, photo and
+                // link_store, and further children are ignored. The lists are appended to, so
+                // entries set in the Inspector stay first.
+                for (int j = 0; j < data2.Count; j++)
+                {
+                    string value = datanode.ChildNodes[i].ChildNodes[j].InnerText;
+                    switch (j)
+                    {
+                        case 0:
+                            datum.Add(value);
+                            break;
+                        case 1:
+                            description.Add(value);
+                            break;
+                        case 2:
+                            photo.Add(value);
+                            break;
+                        case 3:
+                            link_store.Add(value);
+                            break;
+                    }
+                }
+            }
+            www = new WWW(url2);
+            StartCoroutine(Loadfromweb());
+        }
+    }
+
+    void OnMouseDown()
+    {
+        // value is 0 until the first banner is picked.
+        if (isNetword)
+        {
+            string value2 = link_store[value];
+            Application.OpenURL(value2);
+        }
+        else
+        {
+            Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.blockballrush2015");
+        }
+    }
+}
