@@ -24,8 +24,8 @@ public class eyeshadowDress : MonoBehaviour {
 	void Start () {
 		// GetInt returns 0 when nothing was saved, which gives eyeshadow11.
 		int value=PlayerPrefs.GetInt("EyeShadow");
-		// A value n from 1 to 9 shows eyeshadow(n+1). A value of 0, 10, or anything outside 0..10
-		// shows eyeshadow11. For example, 3 shows eyeshadow4.
+		// A value n from 1 to 9 shows eyeshadow(n+1), and 10 shows eyeshadow1. A value of 0, or
+		// anything outside 0..10, shows eyeshadow11. For example, 3 shows eyeshadow4.
 		if(value==0 ){
 			gameObject.GetComponent<SpriteRenderer>().sprite=eyeshadow11;
 			
@@ -48,7 +48,7 @@ public class eyeshadowDress : MonoBehaviour {
 		}else if(value ==9){			
 			gameObject.GetComponent<SpriteRenderer>().sprite=eyeshadow10;
 		}else if(value ==10){
-			gameObject.GetComponent<SpriteRenderer>().sprite=eyeshadow11;
+			gameObject.GetComponent<SpriteRenderer>().sprite=eyeshadow1;
 		}else{
 			gameObject.GetComponent<SpriteRenderer>().sprite=eyeshadow11;
 		}
