@@ -50,6 +50,7 @@ public static class Scenes
                 Settings(typeof(ButtonBack));
                 break;
             case "Facial":
+                // No two colliders overlap at rest, and nothing stands in the tweezers' way back from the hairs.
                 At(Tap("shower", typeof(Drag)), -1.34f, -3.2f).tag = "trimun";
                 At(Tap("xoamun", typeof(moveXoamun)), -0.316f, -3.297f).tag = "xoamun";
                 At(Tap("nhip", typeof(nholongmay)), 0.667f, -3.296f);
