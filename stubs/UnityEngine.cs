@@ -286,7 +286,7 @@ namespace UnityEngine
 
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
         {
-            return new Sprite { name = "capture " + rect.width + "x" + rect.height, texture = texture, rect = rect };
+            return new Sprite { name = "texture " + rect.width + "x" + rect.height, texture = texture, rect = rect };
         }
     }
 
