@@ -16,7 +16,7 @@ namespace UnityEngine
         /// <summary>Builds the named scene's objects; set by the player.</summary>
         public static Action<string> SceneBuilder;
         public static bool quitting;
-        public static int frameCount;
+        internal static int frameCount;
         internal static List<GameObject> objects = new List<GameObject>();
         public static IReadOnlyList<GameObject> Objects => objects;
         internal static List<Coroutine> coroutines = new List<Coroutine>();
@@ -57,7 +57,7 @@ namespace UnityEngine
         internal static void AwakeLive()
         {
             if (loading) return;
-            foreach (var b in objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList())
+            foreach (var b in Live())
                 if (!b.awoken) { b.awoken = true; Send(b, "Awake"); }
         }
 
