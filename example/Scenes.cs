@@ -17,14 +17,13 @@ public static class Scenes
     {
         ["Eyes"] = 12, ["Hairs"] = 20, ["Blushs"] = 11, ["EyeLashBlushs"] = 11, ["EyeShadows"] = 11, ["Lips"] = 13,
     };
-    static List<GameObject> made;
     static List<MonoBehaviour> scripts;
     static Dictionary<string, string> alias;
     static int slot;
 
     public static void Build(string scene)
     {
-        made = new List<GameObject>(); scripts = new List<MonoBehaviour>(); alias = new Dictionary<string, string>(); slot = 0;
+        scripts = new List<MonoBehaviour>(); alias = new Dictionary<string, string>(); slot = 0;
         Engine.Log("scene: " + scene);
         switch (scene)
         {
@@ -109,11 +108,10 @@ public static class Scenes
     /// <summary>The object of that name in the scene being built, made as a plain sprite (or UI image) when missing.</summary>
     static GameObject Obj(string name, bool ui = false)
     {
-        var go = made.Find(o => o.name == name);
+        var go = Engine.Objects.FirstOrDefault(o => o.name == name);
         if (go != null) return go;
         go = new GameObject(name);
         if (ui) go.AddComponent<Image>(); else go.AddComponent<SpriteRenderer>();
-        made.Add(go);
         return go;
     }
 
