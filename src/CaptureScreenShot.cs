@@ -50,7 +50,7 @@ public class CaptureScreenShot : MonoBehaviour {
         byte[] bytes = texture.EncodeToPNG();
 
         // FileMode.Create overwrites the same file on every capture.
-        var file = File.Open(Application.dataPath + "/" + nameScreenShot + ".png", FileMode.Create);
+        var file = File.Open(Application.persistentDataPath + "/" + nameScreenShot + ".png", FileMode.Create);
         var binary = new BinaryWriter(file);
         binary.Write(bytes);
         file.Close();

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public class buttonPlay : MonoBehaviour {
 	
@@ -26,12 +27,13 @@ public class buttonPlay : MonoBehaviour {
 		
 	}
 	/// <summary>
-	/// Fires on any release that began on this button, even off it, and then loads GamePlay at
-	/// once.
+	/// Fires on any release that began on this button, even off it, and loads GamePlay once the
+	/// click has played.
 	/// </summary>
-	void OnMouseUp(){
+	IEnumerator OnMouseUp(){
 		GetComponent<AudioSource>().PlayOneShot(buttonMenu);
 		GetComponent<SpriteRenderer>().color=new Color(1f, 1f, 1f,1);
+		yield return new WaitForSeconds(buttonMenu.length);
 		Application.LoadLevel("GamePlay");
 		
 	}

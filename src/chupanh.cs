@@ -63,8 +63,8 @@ public class chupanh : MonoBehaviour {
 	     {
 	     byte[] bytes = texture.EncodeToPNG();
 		// The fixed name means each capture overwrites the previous file under
-		// Application.dataPath.
-		FileStream file = File.Open(Application.dataPath + "/" + nameScreenShot + ".png", FileMode.Create);
+		// Application.persistentDataPath.
+		FileStream file = File.Open(Application.persistentDataPath + "/" + nameScreenShot + ".png", FileMode.Create);
 		BinaryWriter binary = new BinaryWriter(file);
 		binary.Write(bytes);
 		file.Close();

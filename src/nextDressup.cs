@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public class nextDressup : MonoBehaviour {
 	float timeZoomOut=3;
@@ -19,10 +20,11 @@ public class nextDressup : MonoBehaviour {
 		// The button dims to 60% alpha while held.
 		GetComponent<SpriteRenderer> ().color = new Color(1f,1f,1f,0.6f);
 	}
-	void OnMouseUp(){
-		// The sound plays on release, just before the Dressup scene loads.
+	IEnumerator OnMouseUp(){
+		// The sound plays on release, and the Dressup scene loads once it has played.
 		GetComponent<AudioSource> ().PlayOneShot(btnset);
 		GetComponent<SpriteRenderer> ().color = new Color(1f,1f,1f,1f);
+		yield return new WaitForSeconds(btnset.length);
 		Application.LoadLevel ("Dressup");
 	}
 }

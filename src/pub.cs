@@ -27,10 +27,10 @@ public class pub : MonoBehaviour
         {
             extraMessage = "UserID:\n" + userId + "\n\nPushToken:\n" + pushToken;
             strPushToken = pushToken;
+            // Started once the ids have arrived, so the device is posted with its push token. The
+            // response is ignored.
+            StartCoroutine(SubmitDevices());
         });
-        // Started right after the callback is registered. strPushToken starts empty and only that
-        // callback fills it, so an empty token may be sent. The response is ignored.
-        StartCoroutine(SubmitDevices());
     }
 
     private static void HandleNotification(string message, Dictionary<string, object> additionalData, bool isActive)

@@ -38,8 +38,8 @@ public class qc : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Runs only after getData succeeded. rateOfTime comes from the message node in seconds, so
-        // a message of 10 starts a new banner load every 10 s.
+        // Runs only after getData read at least one item. rateOfTime comes from the message node in
+        // seconds, so a message of 10 starts a new banner load every 10 s.
         if (isNetword && Time.time > nextSecond)
         {
             nextSecond = Time.time + rateOfTime;
@@ -70,7 +70,6 @@ public class qc : MonoBehaviour
         }
         else
         {
-            isNetword = true;
             XmlDocument _doc = new XmlDocument();
             _doc.XmlResolver = null;
             _doc.LoadXml(www.text);
@@ -80,10 +79,10 @@ public class qc : MonoBehaviour
 
             string status = _doclist[1].ChildNodes[0].InnerText;
             print("status " + status);
-            PlayerPrefs.GetString("status", status);
+            PlayerPrefs.SetString("status", status);
 
             string message = _doclist[2].ChildNodes[0].InnerText;
-            PlayerPrefs.GetString("message", message);
+            PlayerPrefs.SetString("message", message);
             rateOfTime = int.Parse(message);
             print("message " + message);
 
@@ -115,8 +114,13 @@ public class qc : MonoBehaviour
                     }
                 }
             }
+            // Set once the items are read: with no items, or a list that fails to parse, no banner
+            // loads and a tap opens the fixed store address.
+            isNetword = link_store.Count > 0;
             www = new WWW(url2);
-            StartCoroutine(Loadfromweb());
+            // Update starts the next load one interval after this one, not at once.
+            nextSecond = Time.time + rateOfTime;
+            if (isNetword) StartCoroutine(Loadfromweb());
         }
     }
 

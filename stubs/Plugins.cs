@@ -86,21 +86,21 @@ public static class AppsFlyer
     }
 }
 
-/// <summary>No push server here, so no ids arrive and the callbacks are only kept.</summary>
+/// <summary>No push server here: Init makes this device's user id and push token itself, and they are handed over at once.</summary>
 public static class OneSignal
 {
     public delegate void IdsAvailable(string userId, string pushToken);
     public delegate void NotificationReceived(string message, Dictionary<string, object> additionalData, bool isActive);
 
-    public static string appId, googleProjectNumber;
-    static IdsAvailable idsAvailable;
+    public static string appId, googleProjectNumber, userId, pushToken;
     static NotificationReceived notificationReceived;
 
     public static void Init(string id, string projectNumber, NotificationReceived received)
     {
         appId = id; googleProjectNumber = projectNumber; notificationReceived = received;
+        userId = System.Guid.NewGuid().ToString(); pushToken = System.Guid.NewGuid().ToString("N");
         Engine.Log("push: started with app id " + id + ", project number " + projectNumber);
     }
 
-    public static void GetIdsAvailable(IdsAvailable callback) { idsAvailable = callback; }
+    public static void GetIdsAvailable(IdsAvailable callback) { callback(userId, pushToken); }
 }

@@ -61,12 +61,12 @@ namespace UnityEngine
                 if (!b.awoken) { b.awoken = true; Send(b, "Awake"); }
         }
 
-        /// <summary>Calls a message, private or public; an exception is printed and ends only this call.</summary>
+        /// <summary>Calls a message, private or public, as a coroutine when it yields; an exception is printed and ends only this call.</summary>
         internal static void Send(MonoBehaviour b, string method, object arg = null)
         {
             var m = b.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             if (m == null) return;
-            try { m.Invoke(b, m.GetParameters().Length == 0 ? null : new[] { arg }); }
+            try { if (m.Invoke(b, m.GetParameters().Length == 0 ? null : new[] { arg }) is IEnumerator routine) b.StartCoroutine(routine); }
             catch (TargetInvocationException e) { Log(e.InnerException); }
         }
 
@@ -296,7 +296,11 @@ namespace UnityEngine
         public Color color = new Color(1, 1, 1, 1);
     }
 
-    public class AudioClip : Object { }
+    /// <summary>No sound data here: a clip's length is 0 seconds.</summary>
+    public class AudioClip : Object
+    {
+        public float length;
+    }
 
     /// <summary>No sound device here: the clip's name is printed while the volume is above 0.</summary>
     public class AudioSource : Behaviour
@@ -316,7 +320,7 @@ namespace UnityEngine
     public static class PlayerPrefs
     {
         static Dictionary<string, object> values = Load();
-        static string File => Path.Combine(Application.dataPath, "PlayerPrefs.txt");
+        static string File => Path.Combine(Application.persistentDataPath, "PlayerPrefs.txt");
 
         static Dictionary<string, object> Load()
         {
@@ -347,7 +351,9 @@ namespace UnityEngine
     public static class Application
     {
         public static string loadedLevelName;
-        public static readonly string dataPath = Directory.CreateDirectory(Path.Combine(AppContext.BaseDirectory, "PlayerData")).FullName;
+        /// <summary>The player's own files, read-only once installed; what it writes goes to persistentDataPath.</summary>
+        public static readonly string dataPath = Path.TrimEndingDirectorySeparator(AppContext.BaseDirectory);
+        public static readonly string persistentDataPath = Directory.CreateDirectory(Path.Combine(AppContext.BaseDirectory, "PlayerData")).FullName;
 
         public static void LoadLevel(string name) { Engine.pendingLevel = name; }
         public static void Quit() { Engine.pendingQuit = true; }

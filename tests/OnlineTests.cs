@@ -107,7 +107,7 @@ public class OnlineTests
             Assert.Equal("Desktop", form["deviceType"]);
             Assert.Equal(RuntimeInformation.OSDescription, form["operatingSystem"]);
             Assert.False(string.IsNullOrEmpty(form["deviceModel"]));
-            Assert.Equal("", form["token"]);
+            Assert.Equal(OneSignal.pushToken, form["token"]);
         }
         finally { HttpClient.DefaultProxy = proxy; }
     }

@@ -8,7 +8,7 @@ using Xunit;
 public class PhotoTests
 {
     static readonly string[] buttons = { "CoatButton", "PantButton", "NecklaceButton", "EarringButton", "ShoeButton", "buttonSetting", "buttonHome", "buttonReplay", "buttonSound", "buttonBack", "slidebar" };
-    static readonly string file = Path.Combine(Application.dataPath, "myScreenShot.png");
+    static readonly string file = Path.Combine(Application.persistentDataPath, "myScreenShot.png");
 
     static void AssertCaptured()
     {
