@@ -351,8 +351,7 @@ namespace UnityEngine
     public static class Application
     {
         public static string loadedLevelName;
-        /// <summary>The player's own files, read-only once installed; what it writes goes to persistentDataPath.</summary>
-        public static readonly string dataPath = Path.TrimEndingDirectorySeparator(AppContext.BaseDirectory);
+        /// <summary>Where the player writes its files, as an installed player's own folder is read-only.</summary>
         public static readonly string persistentDataPath = Directory.CreateDirectory(Path.Combine(AppContext.BaseDirectory, "PlayerData")).FullName;
 
         public static void LoadLevel(string name) { Engine.pendingLevel = name; }
