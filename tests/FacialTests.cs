@@ -1,4 +1,4 @@
-// Jobs 10-14: the facial tools, pimples, dark circles, eyebrow hairs and the eyes.
+// The facial tools, pimples, dark circles, eyebrow hairs and the eyes.
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// Jobs 15-19: the makeup and outfit lists, tabs and picks, and the makeup kept from scene to scene.
+// The makeup and outfit lists, tabs and picks, and the makeup kept from scene to scene.
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// Jobs 23-28: remote settings, the banner ad and analytics, the full-screen ad, the promotion banner,
+// Remote settings, the banner ad and analytics, the full-screen ad, the promotion banner,
 // push sign-up and install tracking; each test serves its own documents on 127.0.0.1.
 using System;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Jobs 20-22: the photo, from the camera button or the UI button, and closing its preview.
+// The photo, from the camera button or the UI button, and closing its preview.
 using System.IO;
 using BigGustave;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// Jobs 1-9: the welcome screen, play, sound, quit, the rooms, the spa doors, the settings menu and
+// The welcome screen, play, sound, quit, the rooms, the spa doors, the settings menu and
 // moving between scenes.
 using System.Linq;
 using UnityEngine;
