@@ -54,8 +54,7 @@ public class qc : MonoBehaviour
         // The integer Range excludes its upper bound. value is kept so OnMouseDown opens the store
         // link of the banner picked last.
         value = UnityEngine.Random.Range(0, link_store.Count);
-        string url1 = photo[value];
-        www = new WWW(url1);
+        www = new WWW(photo[value]);
         yield return www;
         ImageView.sprite = Sprite.Create(www.texture, new Rect(0, 0, www.texture.width, www.texture.height), new Vector2(0.5f, 0.5f));
     }
@@ -87,16 +86,16 @@ public class qc : MonoBehaviour
             print("message " + message);
 
             XmlNode datanode = _doclist[3];
-            for (int i = 0; i < _doclist[3].ChildNodes.Count; i++)
+            for (int i = 0; i < datanode.ChildNodes.Count; i++)
             {
-                XmlNodeList data2 = datanode.ChildNodes[i].ChildNodes;
-                print(data2.Count);
+                XmlNodeList fields = datanode.ChildNodes[i].ChildNodes;
+                print(fields.Count);
                 // For each item, children 0 to 3 by position go to datum, description, photo and
                 // link_store, and further children are ignored. The lists are appended to, so
                 // entries set in the Inspector stay first.
-                for (int j = 0; j < data2.Count; j++)
+                for (int j = 0; j < fields.Count; j++)
                 {
-                    string value = datanode.ChildNodes[i].ChildNodes[j].InnerText;
+                    string value = fields[j].InnerText;
                     switch (j)
                     {
                         case 0:
@@ -129,8 +128,7 @@ public class qc : MonoBehaviour
         // value is 0 until the first banner is picked.
         if (isNetword)
         {
-            string value2 = link_store[value];
-            Application.OpenURL(value2);
+            Application.OpenURL(link_store[value]);
         }
         else
         {
