@@ -68,7 +68,7 @@ public class DressController : MonoBehaviour
         Vector2 l = new Vector2(1f, 1f);
         for(int i = 0; i<Coats.Count;i++)
         {
-            GameObject go = Instantiate<GameObject>(CoatPrefab).gameObject;
+            GameObject go = Instantiate<GameObject>(CoatPrefab);
             go.GetComponent<Image>().sprite = Coats[i].Demo;
             // The name must stay a plain integer string, because System.Convert.ToInt32 on the
             // name throws for anything else.
@@ -87,7 +87,7 @@ public class DressController : MonoBehaviour
         Vector2 l = new Vector2(1f, 1f);
         for (int i = 0; i < Pants.Count; i++)
         {
-            GameObject go = Instantiate<GameObject>(PantPrefab).gameObject;
+            GameObject go = Instantiate<GameObject>(PantPrefab);
             go.GetComponent<Image>().sprite = Pants[i].Demo;
             go.name = j.ToString();
             go.transform.parent = PantPannel;
@@ -102,7 +102,7 @@ public class DressController : MonoBehaviour
         Vector2 l = new Vector2(1f, 1f);
         for (int i = 0; i < Necklaces.Count; i++)
         {
-            GameObject go = Instantiate<GameObject>(NecklacePrefab).gameObject;
+            GameObject go = Instantiate<GameObject>(NecklacePrefab);
             go.GetComponent<Image>().sprite = Necklaces[i].Demo;
             go.name = j.ToString();
             go.transform.parent = NecklacePannel;
@@ -117,7 +117,7 @@ public class DressController : MonoBehaviour
         Vector2 l = new Vector2(1f, 1f);
         for (int i = 0; i < Earrings.Count; i++)
         {
-            GameObject go = Instantiate<GameObject>(EarringPrefab).gameObject;
+            GameObject go = Instantiate<GameObject>(EarringPrefab);
             go.GetComponent<Image>().sprite = Earrings[i].Demo;
             go.name = j.ToString();
             go.transform.parent = EarringPannel;
@@ -132,7 +132,7 @@ public class DressController : MonoBehaviour
         Vector2 l = new Vector2(1f, 1f);
         for (int i = 0; i < Shoes.Count; i++)
         {
-            GameObject go = Instantiate<GameObject>(ShoePrefab).gameObject;
+            GameObject go = Instantiate<GameObject>(ShoePrefab);
             go.GetComponent<Image>().sprite = Shoes[i].Demo;
             go.name = j.ToString();
             go.transform.parent = ShoePannel;

@@ -72,7 +72,7 @@ public class FaceController : MonoBehaviour
         Vector2 l = new Vector2(1f, 1f);
         for(int i = 0; i<Eyes.Count;i++)
         {
-            GameObject go = Instantiate<GameObject>(EyePrefab).gameObject;
+            GameObject go = Instantiate<GameObject>(EyePrefab);
             go.GetComponent<Image>().sprite = Eyes[i].Demo;
             go.name = j.ToString();
             // Children are added in list order, so thumbnail position matches list index.
@@ -88,7 +88,7 @@ public class FaceController : MonoBehaviour
         Vector2 l = new Vector2(1f, 1f);
         for (int i = 0; i < Hairs.Count; i++)
         {
-            GameObject go = Instantiate<GameObject>(HairPrefab).gameObject;
+            GameObject go = Instantiate<GameObject>(HairPrefab);
             go.GetComponent<Image>().sprite = Hairs[i].Demo;
             go.name = j.ToString();
             go.transform.parent = HairPannel;
@@ -103,7 +103,7 @@ public class FaceController : MonoBehaviour
         Vector2 l = new Vector2(1f, 1f);
         for (int i = 0; i < Blushs.Count; i++)
         {
-            GameObject go = Instantiate<GameObject>(BlushPrefab).gameObject;
+            GameObject go = Instantiate<GameObject>(BlushPrefab);
             go.GetComponent<Image>().sprite = Blushs[i].Demo;
             go.name = j.ToString();
             go.transform.parent = BlushPannel;
@@ -118,7 +118,7 @@ public class FaceController : MonoBehaviour
         Vector2 l = new Vector2(1f, 1f);
         for (int i = 0; i < EyeLashBlushs.Count; i++)
         {
-            GameObject go = Instantiate<GameObject>(EyeLashBlushPrefab).gameObject;
+            GameObject go = Instantiate<GameObject>(EyeLashBlushPrefab);
             go.GetComponent<Image>().sprite = EyeLashBlushs[i].Demo;
             go.name = j.ToString();
             go.transform.parent = EyeLashBlushPannel;
@@ -133,7 +133,7 @@ public class FaceController : MonoBehaviour
         Vector2 l = new Vector2(1f, 1f);
         for (int i = 0; i < EyeShadows.Count; i++)
         {
-            GameObject go = Instantiate<GameObject>(EyeShadowPrefab).gameObject;
+            GameObject go = Instantiate<GameObject>(EyeShadowPrefab);
             go.GetComponent<Image>().sprite = EyeShadows[i].Demo;
             go.name = j.ToString();
             go.transform.parent = EyeShadowPanel;
@@ -148,7 +148,7 @@ public class FaceController : MonoBehaviour
         Vector2 l = new Vector2(1f, 1f);
         for (int i = 0; i < Lips.Count; i++)
         {
-            GameObject go = Instantiate<GameObject>(LipPrefab).gameObject;
+            GameObject go = Instantiate<GameObject>(LipPrefab);
             go.GetComponent<Image>().sprite = Lips[i].Demo;
             go.name = j.ToString();
             go.transform.parent = LipPanel;
