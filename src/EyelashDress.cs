@@ -83,7 +83,7 @@ public class EyelashDress : MonoBehaviour
         else 
         {
            
-             // Unlike the other restore scripts, an unknown index still sets a sprite.
+             // Unlike EyeDressup and HairDressup, an unknown index still sets a sprite.
              this.gameObject.GetComponent<SpriteRenderer>().sprite = eyelash11;
         }
     }

@@ -193,7 +193,7 @@ public class FaceController : MonoBehaviour
         EyeShadow.sprite = EyeShadows[index].Img;
     }
     /// <summary>
-    /// Lip, blush and eye shadow are saved, but no restore script here reads them.
+    /// Lip, blush and eye shadow are read back by LipDress, BlushDress and eyeshadowDress.
     /// </summary>
     public void SetLip(int index)
     {
